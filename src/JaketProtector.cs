@@ -28,9 +28,9 @@ namespace JaketProtector
                 GameObject[] CoinGameObject = GameObject.FindGameObjectsWithTag("Coin");
                 Logger.LogInfo(CoinGameObject.Length);
                 // Comparison is against a float limit, so a fractional limit such as 49.5 triggers
-                // at 50 coins; a limit of 0 or below clears coins every frame, even when none
+                // at 50 coins; a limit below 0 clears coins every frame, even when none
                 // exist.
-                if (CoinGameObject.Length >= CoinsLimit.Value)
+                if (CoinGameObject.Length > CoinsLimit.Value)
                 {
                     foreach (var gameObject in CoinGameObject)
                     {
