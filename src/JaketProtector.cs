@@ -25,17 +25,17 @@ namespace JaketProtector
             {
                 // Scans the whole scene for the "Coin" tag each frame, so cost grows with object
                 // count.
-                GameObject[] CoinGameObject = GameObject.FindGameObjectsWithTag("Coin");
-                Logger.LogInfo(CoinGameObject.Length);
+                GameObject[] CoinGameObjects = GameObject.FindGameObjectsWithTag("Coin");
+                Logger.LogInfo(CoinGameObjects.Length);
                 // Comparison is against a float limit, so a fractional limit such as 49.5 triggers
                 // at 50 coins; a limit below 0 clears coins every frame, even when none
                 // exist.
-                if (CoinGameObject.Length > CoinsLimit.Value)
+                if (CoinGameObjects.Length > CoinsLimit.Value)
                 {
-                    foreach (var gameObject in CoinGameObject)
+                    foreach (var gameObject in CoinGameObjects)
                     {
                         Destroy(gameObject);
-                        Logger.LogInfo(CoinGameObject.Length);
+                        Logger.LogInfo(CoinGameObjects.Length);
                     }
                 }
             }
